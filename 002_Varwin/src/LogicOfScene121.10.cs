@@ -81,7 +81,7 @@ namespace Varwin
 						if (VCompare.NotEmpty(zone.IsContainObject(item)))
 						{
 							logger.Log("+_i$%1T3C?/ufmkLo!~j");
-							StartCoroutine(item.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.RotateBehaviour>().RotateAroundAxisForDurationWithSpeed(Varwin.Core.Behaviours.ConstructorLib.RotateBehaviour.Axis.Y, 1, 0.2f));
+							StartCoroutine(item.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.RotateBehaviour>().RotateAroundAxisForDurationWithSpeed(Varwin.Core.Behaviours.ConstructorLib.RotateBehaviour.Axis.y, 1, 0.2f));
 						}
 					}
 				}

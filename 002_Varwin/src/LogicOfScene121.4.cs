@@ -77,9 +77,8 @@ namespace Varwin
 		{
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("(N_}`[nP:6)rui9^C(W{");
 			logger.Log("8`}lZnQoXTB7Y!iF2Y=2");
-			// Acts only when sender is a child of object 367 at a list index other than 0 and the
-			// zone target is object 2. Because the index test is not-equal to 0, the first child
-			// never triggers this.
+			// Acts only when sender is one of object 367's children (the one-based index is not 0)
+			// and the zone target is object 2.
 			if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.NotEquals(0, VList.GetItemIndexOf((dynamic)Collection.GetChildren(Collection.Get(367)), sender))) && VCompare.NotEmpty((object)VCompare.Equals((object)zoneTarget, (object)Collection.Get(2)))))
 			{
 				logger.Log("F4X{l-tbOstU5R5`wDLr");

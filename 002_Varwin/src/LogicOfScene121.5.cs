@@ -10,8 +10,8 @@ namespace Varwin
         {
             var bLogger = BlocklyLogger.EnterScope("YU5drZ+8phLf=}ym/-Bw");
             bLogger.Log("p(E!3qZU(lCBZ`!.K](}");
-            // Index 0 is treated as absent, so a sender found first among the children never
-            // passes this check.
+            // The one-based index is 0 only when absent, so this asks whether the sender is one of
+            // object 367's children.
             if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.NotEquals(0, VList.GetItemIndexOf(Collection.GetChildren(Collection.Get(367)), sender))) && VCompare.NotEmpty((object) VCompare.Equals((object) zoneTarget, (object) Collection.Get(2)))))
             {
                 bLogger.Log("sx3OQg4Wh(:wf].@Tyjk");

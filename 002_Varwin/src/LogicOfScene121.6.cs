@@ -74,7 +74,7 @@ namespace Varwin
             logger.Log("Sv,j:^^@3%K#F:doimUQ");
             // Subtracting 1 turns the 1-based value into the 0-based child index, so a value of 1
             // picks child 0 of 375.
-            yield return StartCoroutine(StopCoroutine(VList.GetItem(Collection.GetChildren(Collection.Get(375)), Tekushchii_dialog.Value - 1, false)));
+            yield return StartCoroutine(VList.GetItem(Collection.GetChildren(Collection.Get(375)), Tekushchii_dialog.Value - 1, false).StopCoroutine());
             logger.Log(".|jqT}wSW%kS%f0$dg+C");
             // The restore runs only after the awaited coroutine completes.
             Tekushchii_dialog.Value = Tekushchii_dialog_bank.Value;

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Varwin;
 using Varwin.Core;
-using Varwin.PUBLIC;
+using Varwin.Public;
 using Varwin.UI;
 using Varwin.Data;
 using Varwin.Types;
@@ -17,10 +17,8 @@ namespace Varwin
 	/// <summary>
 	/// Scene logic that toggles the hint child of a pressed button listed in Knopki_s_podskazkami.
 	/// </summary>
-	public class LogicOfScene121 : SceneLogic
+	public partial class LogicOfScene121 : SceneLogic
 	{
-		private LogicVariable Knopki_s_podskazkami;
-
 		private IEnumerator OnObjectUsedHandler5(dynamic hand, Wrapper sender)
 		{
 			var loggerScope = BlocklyLogger.EnterScope("hiOLq4N=Zd}$7P#o+PHx");

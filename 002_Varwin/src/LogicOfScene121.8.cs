@@ -113,16 +113,16 @@ namespace Varwin
             Tochki_dlya_shlemov.ValueChanged += OnValueChanged__Tochki_dlya_shlemov;
             Vremya.ValueChanged += OnValueChanged__Vremya;
             Sekundi.ValueChanged += OnValueChanged__Sekundi;
-            StartCoroutine(this.Setup_activity());
-            StartCoroutine(this.Setup_timer());
-            StartCoroutine(this.Setup_timer_2());
-            StartCoroutine(this.Setup_timer_3());
-            StartCoroutine(this.Setup_timer_4());
-            StartCoroutine(this.Setup_timer_5());
-            StartCoroutine(this.Setup_timer_6());
-            StartCoroutine(this.Setup_timer_7());
-            StartCoroutine(this.Setup_timer_8());
-            StartCoroutine(this.Setup_timer_9());
+            StartCoroutine(this.SetPointerLength());
+            StartCoroutine(this.SetupHelmetsAndZones());
+            StartCoroutine(this.TrackHeldObject());
+            StartCoroutine(this.ResolveModelWrapper());
+            StartCoroutine(this.RotateHelmetsInZones());
+            StartCoroutine(this.PlayBotAnimation());
+            StartCoroutine(this.FillDialogAndHints());
+            StartCoroutine(this.Война___фотоприемник__3_3_10());
+            StartCoroutine(this.Ожидание_диалога_9());
+            StartCoroutine(this.ONTRIGGERENTER_Diamond_a_IENUM());
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Varwin
       /// Scene logic built from visual blocks: it places helmets, sets the volume of a sound group
       /// and plays the scripted moment where the character loses his mind.
       /// </summary>
-      public class LogicOfScene121 : SceneLogic  
+      public partial class LogicOfScene121 : SceneLogic  
       {
             // Variable "Взято в руки"
             private LogicVariable Vzyato_v_ruki;
