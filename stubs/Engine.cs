@@ -112,7 +112,7 @@ namespace UnityEngine
             frames++;
             foreach (var coroutine in running.ToArray())
             {
-                if (IsOver(coroutine.Awaited)) Step(coroutine);
+                if (!coroutine.Done && IsOver(coroutine.Awaited)) Step(coroutine);
             }
             running.RemoveAll(coroutine => coroutine.Done);
             FrameEnded?.Invoke();
@@ -127,6 +127,9 @@ namespace UnityEngine
             return coroutine;
         }
 
+        // A stopped coroutine runs no further, also when it stops itself.
+        internal static void Stop(Coroutine coroutine) => coroutine.Done = true;
+
         static bool IsOver(object awaited) => awaited switch
         {
             Coroutine other => other.Done,
@@ -138,8 +141,9 @@ namespace UnityEngine
         {
             try
             {
-                coroutine.Done = !coroutine.Routine.MoveNext();
-                coroutine.Awaited = coroutine.Done ? null : coroutine.Routine.Current;
+                if (!coroutine.Routine.MoveNext()) coroutine.Done = true;
+                if (coroutine.Done) return;
+                coroutine.Awaited = coroutine.Routine.Current;
                 if (coroutine.Awaited is WaitForSecondsRealtime wait) wait.Until = Clock + wait.Seconds;
             }
             catch (Exception e)

@@ -38,12 +38,17 @@ namespace Varwin
         }
     }
 
+    /// <summary>
+    /// A variable of the logic. A change starts each handler as a coroutine, and stops the runs
+    /// that the previous change started, so the handlers follow the latest value only.
+    /// </summary>
     public class LogicVariable
     {
         public delegate IEnumerator ValueChangedHandler(object oldValue, object newValue);
 
         public event ValueChangedHandler ValueChanged;
         readonly SceneLogic owner;
+        readonly List<Coroutine> runs = new List<Coroutine>();
         object value;
 
         public LogicVariable(SceneLogic owner) { this.owner = owner; }
@@ -56,9 +61,11 @@ namespace Varwin
                 object oldValue = this.value;
                 if (VCompare.Equals(oldValue, (object)value)) return;
                 this.value = value;
+                runs.ForEach(Engine.Stop);
+                runs.Clear();
                 foreach (var handler in ValueChanged?.GetInvocationList() ?? new Delegate[0])
                 {
-                    owner.StartCoroutine(((ValueChangedHandler)handler)(oldValue, this.value));
+                    runs.Add(owner.StartCoroutine(((ValueChangedHandler)handler)(oldValue, this.value)));
                 }
             }
         }
