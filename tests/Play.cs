@@ -49,6 +49,8 @@ namespace Tests
 
         public static Wrapper Child(int id, int index) => Children(id)[index];
 
+        public static System.Numerics.Vector3 Position(int id) => ((Wrapper)Collection.Get(id)).gameObject.Position;
+
         public static string Id(Wrapper wrapper) => wrapper.gameObject.Name;
     }
 }

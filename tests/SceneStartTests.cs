@@ -17,7 +17,7 @@ namespace Tests
             var scene = Scene("wait 0.1");
 
             var helmets = Children(146).Select(h => h.gameObject.Position);
-            Assert.Equal(new[] { 36, 45, 54 }.Select(id => (Collection.Get(id) as Wrapper).gameObject.Position), helmets);
+            Assert.Equal(new[] { 36, 45, 54 }.Select(Position), helmets);
             Assert.Equal(1.8f, (float)Collection.Get(2).PointerSettings_0_PointerLenght);
             Assert.Equal(2, ((EduBotWrapper)Collection.Get(369)).Animations[0]);
             Assert.Equal(2, Line());

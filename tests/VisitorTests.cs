@@ -13,8 +13,6 @@ namespace Tests
     {
         static EduBotWrapper Guide => Collection.Get(369);
 
-        static System.Numerics.Vector3 Position(int id) => ((Wrapper)Collection.Get(id)).gameObject.Position;
-
         [Fact]
         public void NextAndBackStopAtTheEnds()
         {
@@ -130,7 +128,7 @@ namespace Tests
         {
             var scene = Scene("wait 0.1", "use 381", "touch 369", "wait 0.1");
             Assert.False(((SoundWrapper)Collection.Get(542)).IsPlaying);
-            Assert.Equal(Position(8), new System.Numerics.Vector3(80, 0, 0));
+            Assert.Equal(new System.Numerics.Vector3(80, 0, 0), Position(8));
 
             scene.Execute("use 515");
             scene.Execute("use 515");
