@@ -29,12 +29,11 @@ namespace Tests
         [Fact]
         public void ClockShowsMinutesAndTwoDigitSeconds()
         {
-            // Each tick waits a second of real time, then yields one frame.
-            double tick = 1 + Engine.FrameStep;
-            var scene = Scene($"wait {10 * tick}");
+            // Each tick waits a second of real time and no more, so the clock keeps up with it.
+            var scene = Scene("wait 10");
             Assert.Equal("0:10", (string)Collection.Get(221).BlocklyText);
 
-            scene.Execute($"wait {55 * tick}");
+            scene.Execute("wait 55");
             Assert.Equal("1:05", (string)Collection.Get(221).BlocklyText);
         }
 

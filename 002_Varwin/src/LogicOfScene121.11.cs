@@ -48,7 +48,6 @@ namespace Varwin
                 // Minutes are rounded down from Vremya/60 and never wrap into hours, so 3725
                 // seconds shows "62:05".
                 Collection.Get(221).BlocklyText = VString.Concat(VMath.RoundDown(VMath.Division(Vremya.Value, 60)), ":", Sekundi.Value);
-                yield return null;
             }
         }
     }
