@@ -21,7 +21,7 @@ namespace Varwin
 		/// Polls once per frame until the current dialogue equals 6, then runs its finishing steps
 		/// once and ends; while the value differs it keeps object 369 touchable every frame.
 		/// </summary>
-		public IEnumerator Война___фотоприемник__3_3_10()
+		public IEnumerator Ожидание_диалога_6()
 		{
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("gd,WW$SE}_vwHR8^uOif");
 			logger.Log("jD|V;c^Ao[^QL)1:fGsV");

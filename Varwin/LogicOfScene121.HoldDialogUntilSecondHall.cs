@@ -17,7 +17,7 @@ namespace Varwin
         /// Polls once per frame for the lifetime of the coroutine; the loop never exits, so it ends
         /// only when the owning MonoBehaviour stops it or is disabled.
         /// </summary>
-        private IEnumerator ONTRIGGERENTER_Diamond_a_IENUM()
+        private IEnumerator HoldDialogUntilSecondHall()
         {
             var logger = BlocklyLogger.EnterScope("A;r#oCVuCZ?]Z[VVwbvt");
             logger.Log("Zd+Z:wa_}HVXB|f(!C=P");

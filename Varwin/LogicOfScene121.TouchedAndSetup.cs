@@ -120,9 +120,9 @@ namespace Varwin
             StartCoroutine(this.RotateHelmetsInZones());
             StartCoroutine(this.PlayBotAnimation());
             StartCoroutine(this.FillDialogAndHints());
-            StartCoroutine(this.Война___фотоприемник__3_3_10());
+            StartCoroutine(this.Ожидание_диалога_6());
             StartCoroutine(this.Ожидание_диалога_9());
-            StartCoroutine(this.ONTRIGGERENTER_Diamond_a_IENUM());
+            StartCoroutine(this.HoldDialogUntilSecondHall());
         }
     }
 }

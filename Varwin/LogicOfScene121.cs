@@ -61,7 +61,7 @@ namespace Varwin
                         
                         // Every child of the collection gets a point, so the point list must hold
                         // at least as many entries as the collection has children.
-                        foreach (var VarPan in Collection.GetChildren(Collection.Get(146)))
+                        foreach (var helmet in Collection.GetChildren(Collection.Get(146)))
                             {
                                 logger.Log(@"(QX2c0|~#Vi$]DAX-%bJ");
                                 
@@ -70,7 +70,7 @@ namespace Varwin
                         // 2.
                         Schetchik_dlya_teleporta.Value = VMath.Sum(Schetchik_dlya_teleporta.Value, 1);;
                         logger.Log(@"[L?R:?|hoBXZeTRElm4J");
-                        (VarPan.GetBehaviour<MotionBehaviour>()).TeleportTo(VList.GetItem(Tochki_dlya_shlemov.Value, Schetchik_dlya_teleporta.Value - 1, false));;
+                        (helmet.GetBehaviour<MotionBehaviour>()).TeleportTo(VList.GetItem(Tochki_dlya_shlemov.Value, Schetchik_dlya_teleporta.Value - 1, false));;
                     }
                     
                     
@@ -85,13 +85,13 @@ namespace Varwin
                 {
                                 logger.Log(@"tlh+Pvg}vZFse}IbMZo-");
                     
-                        foreach (var _object in Collection.GetChildren(Collection.Get(375)))
+                        foreach (var sound in Collection.GetChildren(Collection.Get(375)))
                             {
                                 logger.Log(@"z}bVf=y},)3elwIa=|,A");
                                 
                                 // The level is applied as given with no range check, to every
                                 // child of the sound group.
-                                _object.Volume = Uroven;
+                                sound.Volume = Uroven;
                     
                     }
                     
