@@ -19,11 +19,11 @@ namespace Varwin
         /// </summary>
         private IEnumerator OnObjectTouchedHandler1(Wrapper sender)
         {
-            IBlocklyLogger __scopeLogger = BlocklyLogger.EnterScope("6O4k.:MfQF*Yci]+mGu}");
-            __scopeLogger.Log("/!we1E(qc(7B`R%?e-pg");
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("6O4k.:MfQF*Yci]+mGu}");
+            logger.Log("/!we1E(qc(7B`R%?e-pg");
             if ((VCompare.NotEmpty(VCompare.Equals((Tekushchii_dialog.Value), 6))))
             {
-                __scopeLogger.Log("b1]K-VizN/.JikDnkZ*J");
+                logger.Log("b1]K-VizN/.JikDnkZ*J");
                 // Waiting on this coroutine delays ExitScope until the sequence finishes, so the
                 // logger scope spans the whole sequence.
                 yield return StartCoroutine(this.lesnik_skhodit_s_uma((Collection.Get(8)), (Collection.Get(547)), (object)(90)));
@@ -32,16 +32,16 @@ namespace Varwin
             {
                 if ((VCompare.NotEmpty(VCompare.Equals((Tekushchii_dialog.Value), 9))))
                 {
-                    __scopeLogger.Log("q/HweJvN]8L{bdxxpO-u");
+                    logger.Log("q/HweJvN]8L{bdxxpO-u");
                     // The recolour below runs only after this sequence completes, not at the
                     // moment of the touch.
                     yield return StartCoroutine(this.lesnik_skhodit_s_uma((Collection.Get(552)), (Collection.Get(562)), (object)(180)));
-                    __scopeLogger.Log("I]7?)eHav4sZ$^}_.3Dp");
+                    logger.Log("I]7?)eHav4sZ$^}_.3Dp");
                     ((Collection.Get(560)).GetBehaviour<VisualizationBehaviour>()).ChangeObjectColor((new Color((float)(0.1), (float)(0.8), (float)(0.99), (float)(0))));
                 }
             }
             // ExitScope runs on every branch, including when neither step matches.
-            BlocklyLogger.ExitScope(__scopeLogger);
+            BlocklyLogger.ExitScope(logger);
         }
 
 
@@ -51,19 +51,19 @@ namespace Varwin
         /// </summary>
         private IEnumerator OnObjectTouchedHandler2(Wrapper sender)
         {
-            IBlocklyLogger __scopeLogger = BlocklyLogger.EnterScope("03Lt[^M@W{Otn5FeUtai");
-            __scopeLogger.Log("e7cd^$#@+6T:mYy7q|7o");
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("03Lt[^M@W{Otn5FeUtai");
+            logger.Log("e7cd^$#@+6T:mYy7q|7o");
             if ((VCompare.NotEmpty(VList.Contains((Knopki_s_podskazkami.Value), sender))))
             {
-                __scopeLogger.Log("3Q3$f@t47pOX~ZEKbe;-");
+                logger.Log("3Q3$f@t47pOX~ZEKbe;-");
                 (VList.GetItem((Collection.GetChildren(sender)), 0, false)).Activate();
             }
             else
             {
-                __scopeLogger.Log("0v{AT./g]d.z]AuQ2W6V");
+                logger.Log("0v{AT./g]d.z]AuQ2W6V");
                 Debug.Log("ничего");
             }
-            BlocklyLogger.ExitScope(__scopeLogger);
+            BlocklyLogger.ExitScope(logger);
             yield break;
         }
 
@@ -74,19 +74,19 @@ namespace Varwin
         /// </summary>
         private IEnumerator OnObjectNotTouchedHandler1(Wrapper sender)
         {
-            IBlocklyLogger __scopeLogger = BlocklyLogger.EnterScope(";KfSzJzfbf[G(/_BfurH");
-            __scopeLogger.Log("}tdzgn1%=du1){^wW6p5");
+            IBlocklyLogger logger = BlocklyLogger.EnterScope(";KfSzJzfbf[G(/_BfurH");
+            logger.Log("}tdzgn1%=du1){^wW6p5");
             if ((VCompare.NotEmpty(VList.Contains((Knopki_s_podskazkami.Value), sender))))
             {
-                __scopeLogger.Log("a(,neap5`vYtMv.BYR]B");
+                logger.Log("a(,neap5`vYtMv.BYR]B");
                 (VList.GetItem((Collection.GetChildren(sender)), 0, false)).Deactivate();
             }
             else
             {
-                __scopeLogger.Log("}dssQ*^!PlEBW=R02bhe");
+                logger.Log("}dssQ*^!PlEBW=R02bhe");
                 Debug.Log("ничего");
             }
-            BlocklyLogger.ExitScope(__scopeLogger);
+            BlocklyLogger.ExitScope(logger);
             yield break;
         }
 
