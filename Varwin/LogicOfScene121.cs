@@ -56,7 +56,7 @@ namespace Varwin
                     
                         // Reset on each call so a second run starts again from the first point
                         // instead of indexing past the end of the list.
-                        Schetchik_dlya_teleporta.Value = (0);;
+                        Schetchik_dlya_teleporta.Value = 0;
                         logger.Log(@"|pBtcXwJJbyF%1V1KS2`");
                         
                         // Every child of the collection gets a point, so the point list must hold
@@ -68,9 +68,9 @@ namespace Varwin
                         // The counter is bumped before use, so it is one-based; subtracting one
                         // gives the list index. With three helmets the indices used are 0, 1 and
                         // 2.
-                        Schetchik_dlya_teleporta.Value = VMath.Sum(Schetchik_dlya_teleporta.Value, 1);;
+                        Schetchik_dlya_teleporta.Value = VMath.Sum(Schetchik_dlya_teleporta.Value, 1);
                         logger.Log(@"[L?R:?|hoBXZeTRElm4J");
-                        (helmet.GetBehaviour<MotionBehaviour>()).TeleportTo(VList.GetItem(Tochki_dlya_shlemov.Value, Schetchik_dlya_teleporta.Value - 1, false));;
+                        helmet.GetBehaviour<MotionBehaviour>().TeleportTo(VList.GetItem(Tochki_dlya_shlemov.Value, Schetchik_dlya_teleporta.Value - 1, false));
                     }
                     
                     
@@ -144,28 +144,28 @@ namespace Varwin
                         
                         // Real time is used, so the one-second pause still passes when the game's
                         // time scale is changed or zero.
-                        yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat((1)));;
+                        yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
                         logger.Log(@"u+DF%Ak32]O=vP[^o#k1");
                         
-                        (Collection.Get(369).GetBehaviour<MotionBehaviour>()).TeleportTo((dynamic)kuda);;
+                        Collection.Get(369).GetBehaviour<MotionBehaviour>().TeleportTo((dynamic)kuda);
                         logger.Log(@")0Pn#ieQ?ld:4bM#$7@c");
                         
-                        (Collection.Get(369).GetBehaviour<RotateBehaviour>()).RotateByDegreesOnAxis((dynamic)Povorot, RotateBehaviour.Axis.y);;
+                        Collection.Get(369).GetBehaviour<RotateBehaviour>().RotateByDegreesOnAxis((dynamic)Povorot, RotateBehaviour.Axis.y);
                         logger.Log(@"Tr:j1zw%X#.6[lS-6Bfm");
                         
-                        yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat((1)));;
+                        yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
                         logger.Log(@"wS#ZIAD#3~+~/)~Kiwh*");
                         
                         // The effect is stopped and hidden before being sent back to its resting
                         // object, so it is not seen moving there.
-                        Collection.Get(541).Stop();;
+                        Collection.Get(541).Stop();
                         logger.Log(@"ycQw$KPYxE8i(8B!Gp]*");
                         
                         Collection.Get(541).Deactivate();
                         
                         logger.Log(@"QmnA=2+20T!BExT59yNZ");
                         
-                        (Collection.Get(541).GetBehaviour<MotionBehaviour>()).TeleportTo(Collection.Get(547));;
+                        Collection.Get(541).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(547));
                     
                     
                     BlocklyLogger.ExitScope(logger);
