@@ -63,7 +63,7 @@ namespace Varwin
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("zH@Cf3$Q{`ArxmT][mZ%");
 			logger.Log("@X2N%.rw#Zpjz-D`sw.x");
 			// Only button index 1 places the helmets. Any other index just logs and exits.
-			if (VCompare.NotEmpty((object)VCompare.Equals(index, 1)))
+			if (VCompare.NotEmpty(VCompare.Equals(index, 1)))
 			{
 				logger.Log("W8[zpvC?:OBKN0`nsMKh");
 				// Yielding on the inner coroutine keeps this logging scope open until helmet
@@ -79,7 +79,7 @@ namespace Varwin
 			logger.Log("8`}lZnQoXTB7Y!iF2Y=2");
 			// Acts only when sender is one of object 367's children (the one-based index is not 0)
 			// and the zone target is object 2.
-			if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.NotEquals(0, VList.GetItemIndexOf((dynamic)Collection.GetChildren(Collection.Get(367)), sender))) && VCompare.NotEmpty((object)VCompare.Equals((object)zoneTarget, (object)Collection.Get(2)))))
+			if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.NotEquals(0, VList.GetItemIndexOf((dynamic)Collection.GetChildren(Collection.Get(367)), sender))) && VCompare.NotEmpty(VCompare.Equals(zoneTarget, (object)Collection.Get(2)))))
 			{
 				logger.Log("F4X{l-tbOstU5R5`wDLr");
 				((dynamic)Collection.GetChildren(sender)).Activate();
@@ -95,7 +95,7 @@ namespace Varwin
 		{
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("xuq2PoIWe-$:Pz%z22b|");
 			logger.Log("i};t|0_A$z_!^`w/aSe/");
-			if (VCompare.NotEmpty((object)VCompare.Equals((object)zoneTarget, (object)Collection.Get(2))))
+			if (VCompare.NotEmpty(VCompare.Equals(zoneTarget, (object)Collection.Get(2))))
 			{
 				logger.Log("@l!,,SiDjo]O$m[Lg)8Q");
 				// The entering object is hidden before panel 370 is shown, so it leaves the zone
@@ -114,16 +114,15 @@ namespace Varwin
 		{
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("DhukIbKizEQ2x{{:nVdo");
 			logger.Log("5!uF-%VVj;U/vC%yP;XD");
-			if (VCompare.NotEmpty((object)VCompare.Equals((object)zoneTarget, (object)Collection.Get(2))))
+			if (VCompare.NotEmpty(VCompare.Equals(zoneTarget, (object)Collection.Get(2))))
 			{
 				logger.Log("^6^eh4SOP+;t=.(=MwE9");
 				sender.Deactivate();
 				logger.Log(":Nv/))I|=EfAZdz|w8^V");
 				Collection.Get(370).Activate();
 				logger.Log("jtgvHCSe8kj9,1q7w/[I");
-				// Same steps as handler 2 but sets dialogue step 7. It assigns a boxed object
-				// where handler 2 assigns an int.
-				Tekushchii_dialog.Value = (object)7;
+				// Same steps as handler 2 but sets dialogue step 7.
+				Tekushchii_dialog.Value = 7;
 			}
 			BlocklyLogger.ExitScope(logger);
 			yield break;

@@ -56,7 +56,7 @@ namespace Varwin
             logger.Log("Q?8Hike71DEcE9P,aZ-.");
             yield return StartCoroutine(VList.GetItem(Collection.GetChildren(Collection.Get(375)), (dynamic)newValue - 1, false).PlaySound());
             logger.Log("p-)yFgC%X~:!F.r*5,:F");
-            yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat((object)1));
+            yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
             logger.Log("6CG~3#Nqm}bGW=`cOaV+");
             // Advances only while object 381 is active and the value is below the line count, so
             // it stops at the last line. Setting the value fires this handler again.

@@ -7,26 +7,26 @@ namespace Varwin
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("XYuya5w@IA.k3?XX__3S");
 			logger.Log("4kx-R1KmTPRF]!LM8ytZ");
 			logger.Log("zS_u#hLXywNgD._,efo*");
-			Zoni_vrashcheniya.Value = (object)new System.Collections.Generic.List<object>
+			Zoni_vrashcheniya.Value = new System.Collections.Generic.List<object>
 			{
-				(object)Collection.Get(312), (object)Collection.Get(314), (object)Collection.Get(316),
-				(object)Collection.Get(318), (object)Collection.Get(322), (object)Collection.Get(324),
-				(object)Collection.Get(326), (object)Collection.Get(328), (object)Collection.Get(330),
-				(object)Collection.Get(332), (object)Collection.Get(334), (object)Collection.Get(336),
-				(object)Collection.Get(338), (object)Collection.Get(340), (object)Collection.Get(342),
-				(object)Collection.Get(344), (object)Collection.Get(346), (object)Collection.Get(348)
+				Collection.Get(312), Collection.Get(314), Collection.Get(316),
+				Collection.Get(318), Collection.Get(322), Collection.Get(324),
+				Collection.Get(326), Collection.Get(328), Collection.Get(330),
+				Collection.Get(332), Collection.Get(334), Collection.Get(336),
+				Collection.Get(338), Collection.Get(340), Collection.Get(342),
+				Collection.Get(344), Collection.Get(346), Collection.Get(348)
 			};
 			logger.Log("1,,`[Z4`$l+Z@wJ.Xhy;");
 			// Eighteen spots, the same count as the rotation zones; list order decides which spot
 			// each helmet goes to, so keep it when editing.
-			Tochki_dlya_shlemov.Value = (object)new System.Collections.Generic.List<object>
+			Tochki_dlya_shlemov.Value = new System.Collections.Generic.List<object>
 			{
-				(object)Collection.Get(36), (object)Collection.Get(45), (object)Collection.Get(54),
-				(object)Collection.Get(63), (object)Collection.Get(280), (object)Collection.Get(72),
-				(object)Collection.Get(81), (object)Collection.Get(289), (object)Collection.Get(298),
-				(object)Collection.Get(307), (object)Collection.Get(90), (object)Collection.Get(99),
-				(object)Collection.Get(108), (object)Collection.Get(117), (object)Collection.Get(126),
-				(object)Collection.Get(135), (object)Collection.Get(270), (object)Collection.Get(144)
+				Collection.Get(36), Collection.Get(45), Collection.Get(54),
+				Collection.Get(63), Collection.Get(280), Collection.Get(72),
+				Collection.Get(81), Collection.Get(289), Collection.Get(298),
+				Collection.Get(307), Collection.Get(90), Collection.Get(99),
+				Collection.Get(108), Collection.Get(117), Collection.Get(126),
+				Collection.Get(135), Collection.Get(270), Collection.Get(144)
 			};
 			logger.Log("=-o(M]^U;K}uBRO#Y}nD");
 			// Razmestit_shlemi runs after both lists are assigned and this routine waits for it to
@@ -110,20 +110,20 @@ namespace Varwin
 				logger.Log("hhc`i_AeUc)[3-/*EZiY");
 				logger.Log(",8r`Fy0Kv~b08?Q[!#xJ");
 				System.Collections.Generic.List<object> speech = new System.Collections.Generic.List<object>();
-				speech.Add((object)"Привет! Добро пожаловать в музей ВИАР техники!");
-				speech.Add((object)"Здесь вы сможете познакомиться с множеством моделей XR устройств и их характеристиками, а так-же аксессуарами для этих устройств.");
-				speech.Add((object)"В мире существует огромное количество VR, AR и MR оборудования. У нас есть только основные и самые заметные представители мира виртуальной реальности!");
-				speech.Add((object)"Все модели можно брать в руки и осматривать. Информацию про каждый экспонат можно прослушать, а так же посмотреть их характеристики.");
-				speech.Add((object)"В первом зале вы увидите первых представителей VR и AR устройств.");
-				speech.Add((object)"Когда будете готовы продолжить, прикоснитесь ко мне!");
-				speech.Add((object)"Во втором зале, мы познакомимся со следующей эпохой развития XR.");
-				speech.Add((object)"Устройства перестали требовать подключение к компьютеру или телефону - стали мобильными, получили встроенное отслеживание движений, а так же начали уменьшаться в размерах.");
-				speech.Add((object)"Как и прежде, прикоснитесь ко мне для продолжения!");
-				Rech.Value = (object)speech;
+				speech.Add("Привет! Добро пожаловать в музей ВИАР техники!");
+				speech.Add("Здесь вы сможете познакомиться с множеством моделей XR устройств и их характеристиками, а так-же аксессуарами для этих устройств.");
+				speech.Add("В мире существует огромное количество VR, AR и MR оборудования. У нас есть только основные и самые заметные представители мира виртуальной реальности!");
+				speech.Add("Все модели можно брать в руки и осматривать. Информацию про каждый экспонат можно прослушать, а так же посмотреть их характеристики.");
+				speech.Add("В первом зале вы увидите первых представителей VR и AR устройств.");
+				speech.Add("Когда будете готовы продолжить, прикоснитесь ко мне!");
+				speech.Add("Во втором зале, мы познакомимся со следующей эпохой развития XR.");
+				speech.Add("Устройства перестали требовать подключение к компьютеру или телефону - стали мобильными, получили встроенное отслеживание движений, а так же начали уменьшаться в размерах.");
+				speech.Add("Как и прежде, прикоснитесь ко мне для продолжения!");
+				Rech.Value = speech;
 				logger.Log("=f1[yAQ|M1VW(Z9P6M?+");
 				// Tekushchii_dialog is set only after Rech is filled, so a reader triggered by the
 				// dialog index finds the speech ready.
-				Tekushchii_dialog.Value = (object)2;
+				Tekushchii_dialog.Value = 2;
 				BlocklyLogger.ExitScope(logger);
 				runningCoroutinesCounter--;
 				yield return null;
@@ -145,9 +145,9 @@ namespace Varwin
 				System.Collections.Generic.List<object> buttons = new System.Collections.Generic.List<object>();
 				foreach (int buttonId in buttonIds)
 				{
-					buttons.Add((object)Collection.Get(buttonId));
+					buttons.Add(Collection.Get(buttonId));
 				}
-				Knopki_s_podskazkami.Value = (object)buttons;
+				Knopki_s_podskazkami.Value = buttons;
 				BlocklyLogger.ExitScope(logger);
 				runningCoroutinesCounter--;
 				yield return null;

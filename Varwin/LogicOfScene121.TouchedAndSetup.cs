@@ -26,7 +26,7 @@ namespace Varwin
                 logger.Log("b1]K-VizN/.JikDnkZ*J");
                 // Waiting on this coroutine delays ExitScope until the sequence finishes, so the
                 // logger scope spans the whole sequence.
-                yield return StartCoroutine(this.lesnik_skhodit_s_uma((Collection.Get(8)), (Collection.Get(547)), (object)(90)));
+                yield return StartCoroutine(this.lesnik_skhodit_s_uma(Collection.Get(8), Collection.Get(547), 90));
             }
             else
             {
@@ -35,9 +35,9 @@ namespace Varwin
                     logger.Log("q/HweJvN]8L{bdxxpO-u");
                     // The recolour below runs only after this sequence completes, not at the
                     // moment of the touch.
-                    yield return StartCoroutine(this.lesnik_skhodit_s_uma((Collection.Get(552)), (Collection.Get(562)), (object)(180)));
+                    yield return StartCoroutine(this.lesnik_skhodit_s_uma(Collection.Get(552), Collection.Get(562), 180));
                     logger.Log("I]7?)eHav4sZ$^}_.3Dp");
-                    ((Collection.Get(560)).GetBehaviour<VisualizationBehaviour>()).ChangeObjectColor((new Color((float)(0.1), (float)(0.8), (float)(0.99), (float)(0))));
+                    Collection.Get(560).GetBehaviour<VisualizationBehaviour>().ChangeObjectColor(new Color(0.1f, 0.8f, 0.99f, 0f));
                 }
             }
             // ExitScope runs on every branch, including when neither step matches.

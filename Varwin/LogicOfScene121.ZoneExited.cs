@@ -12,7 +12,7 @@ namespace Varwin
             bLogger.Log("p(E!3qZU(lCBZ`!.K](}");
             // The one-based index is 0 only when absent, so this asks whether the sender is one of
             // object 367's children.
-            if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.NotEquals(0, VList.GetItemIndexOf(Collection.GetChildren(Collection.Get(367)), sender))) && VCompare.NotEmpty((object) VCompare.Equals((object) zoneTarget, (object) Collection.Get(2)))))
+            if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.NotEquals(0, VList.GetItemIndexOf(Collection.GetChildren(Collection.Get(367)), sender))) && VCompare.NotEmpty(VCompare.Equals(zoneTarget, (object) Collection.Get(2)))))
             {
                 bLogger.Log("sx3OQg4Wh(:wf].@Tyjk");
                 Collection.GetChildren(sender).Deactivate();
